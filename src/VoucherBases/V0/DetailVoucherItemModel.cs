@@ -1,4 +1,4 @@
-using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
+using Weltetor.Wildcat.Shared.ValueObjects;
 using ProtoBuf;
 
 namespace Weltetor.Wildcat.Voucher.Communication.Common.V1.VoucherBases.V0;

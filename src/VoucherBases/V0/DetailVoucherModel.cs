@@ -1,5 +1,5 @@
-using Weltetor.Wildcat.Domain.Abstractions.Enums;
-using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
+using Weltetor.Wildcat.Shared.Enums;
+using Weltetor.Wildcat.Shared.ValueObjects;
 using ProtoBuf;
 
 namespace Weltetor.Wildcat.Voucher.Communication.Common.V1.VoucherBases.V0;
