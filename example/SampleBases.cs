@@ -12,17 +12,14 @@ namespace Weltetor.Wildcat.Voucher.Example;
 /// </summary>
 public static class SampleBases
 {
-    public const string CashAccount = "1910";
-    public const string CardAccount = "1580";
-
-    public static MoneyModel Sek(decimal amount) => new(amount, CurrencyCode.SEK.Code);
+    private static MoneyModel Sek(decimal amount) => new(amount, CurrencyCode.SEK.Code);
 
     public static VoucherBasisModel Basis(Guid outletId, string voucherNo, DateTime? publishedDate, decimal scale)
     {
         var paymentMethods = new List<PaymentMethodModel>
         {
-            new("cash", PaymentMethodTypes.Cash, Sek(300m * scale), CashAccount),
-            new("card", PaymentMethodTypes.Card, Sek(750m * scale), CardAccount)
+            new("cash", PaymentMethodTypes.Cash, Sek(300m * scale), "1910"),
+            new("card", PaymentMethodTypes.Card, Sek(750m * scale), "1580")
         };
         var productGroups = new List<ProductGroupModel> { new(Guid.NewGuid(), "Food", Sek(1000m * scale), Sek(800m * scale), "3010", 12m) };
         var fees = new List<FeeModel> { new(Guid.NewGuid(), "Service", Sek(50m * scale), Sek(40m * scale), "3090", 2m) };

@@ -1,12 +1,11 @@
 namespace Weltetor.Wildcat.Shared.Enums
 {
     /// <summary>
-    /// How a discount's value is read: as a percentage or as an amount.
+    /// How a discount's value is read.
     /// </summary>
     public enum DiscountTypes
     {
-        Percentage,
-        Amount
+        Percentage
     }
 
     public enum PaymentMethodTypes
@@ -25,13 +24,11 @@ namespace Weltetor.Wildcat.Shared.Enums
     /// </summary>
     public enum VoucherBasisPartTypes
     {
-        Income,
-        Refund
+        Income
     }
 
     public enum VoucherBasisStatuses
     {
-        Created,
         Published
     }
 
